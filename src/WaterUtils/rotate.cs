@@ -1,0 +1,28 @@
+/*
+ * Turns the object every frame by rotVec degrees per second around its local axes; rotVec is set
+ * in the inspector.
+ */
+using UnityEngine;
+
+namespace WaterUtils
+{
+	public class rotate : MonoBehaviour
+	{
+
+		[SerializeField]
+		private Vector3 rotVec;
+
+		// Use this for initialization
+		void Start ()
+		{
+
+		}
+	
+		// Update is called once per frame
+		void Update ()
+		{
+			Vector3 randRot = rotVec * Time.deltaTime;
+			transform.Rotate( randRot.x, randRot.y, randRot.z );
+		}
+	}
+}
