@@ -30,7 +30,8 @@ public class BackgroundButtons : MonoBehaviour
 
     public void select_background(int type, int index)
     {
-
+        // Ten backgrounds a type: 0 colours, 1 skyboxes, 2 images (CamControl.change_background).
+        A_Game_Loop.persistant.set_background(type * 10 + index);
     }
     
 
