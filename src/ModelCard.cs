@@ -155,6 +155,11 @@ public static class ModelCard {
 	/// Loads model model_id into the play scene and hands it to A_Game_Loop.
 	/// </summary>
 	public static void choose_model(int model_id) {
+		// What the model's defaults may leave unset: three free clips, no adjustable features,
+		// levers the usual way round, and the showcase cameras at the model's default camera.
+		number_of_free_animations = 3;
+		uses_adjustable_features = false;
+		lever_axis_flipped = false;
 		camera_showcase_animations_fov = 0;
 		camera_showcase_skins_fov = 0;
 		card.SendMessage("load_model_default_info", model_id);
