@@ -11,7 +11,8 @@ public class BodyMove : MonoBehaviour {
 
 	public Animator anim;
 
-	// The bone being posed, an index into ModelCard.body_bones; -1 when none is selected.
+	// The bone being posed, an index into ModelCard.body_bones: the first bone to begin with, -1
+	// once deselected.
 	public int selected_limb_index;
 
 	private GameObject origin;

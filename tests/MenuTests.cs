@@ -223,8 +223,6 @@ public class MenuTests : SceneTest {
 
 	[Fact]
 	public void Tutorial_moves_to_the_next_step_when_its_goal_is_met_and_skips_features_the_model_lacks() {
-		// zBearCard never sets uses_adjustable_features; a fresh run starts from false.
-		ModelCard.uses_adjustable_features = false;
 		A_Game_Loop game = StartModel("zBearCard", 0);
 		Assert.True(Shown("pnl_tutorial"));
 		Assert.StartsWith("1/30:", Text("lbl_tutorial_step"));

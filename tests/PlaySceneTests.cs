@@ -204,7 +204,7 @@ public class PlaySceneTests : SceneTest {
 
 	[Fact]
 	public void For_a_card_that_sets_no_free_clip_count_previous_stays_within_the_clips() {
-		// zBearCard never sets the count; a fresh run starts from ModelCard's initial 0.
+		// zBearCard never sets the count, so it must not keep what ModelCard held before (0 in a fresh run).
 		ModelCard.number_of_free_animations = 0;
 		A_Game_Loop game = StartModel("zBearCard", 0);
 		game.clicked_animation();

@@ -106,17 +106,4 @@ public class PurchaseTests : SceneTest {
 		Assert.True(Shown("img_anim_lock_" + first_paid_clip));
 		Assert.Equal("", Text("lbl_purchase_trial"));
 	}
-
-	[Fact]
-	public void Previous_in_an_app_whose_card_names_no_free_clips_stays_on_a_clip_that_exists() {
-		// zBearCard names no number_of_free_animations, so its count is whatever the start leaves;
-		// a fresh app holds the field's first value, 0 (set here: an earlier test may have left
-		// another card's count).
-		ModelCard.number_of_free_animations = 0;
-		A_Game_Loop game = StartModel("zBearCard", 0);
-		game.clicked_animation();
-		game.user_clicked_animation_previous();
-		Frames(1);
-		Assert.InRange(game.animation_current_clip, 0, ModelCard.number_of_clips - 1);
-	}
 }
