@@ -149,15 +149,17 @@ public class BodyMove : MonoBehaviour {
 	/// </summary>
 	public void adjust_feature(int c, float amount) {
 		int id = ModelCard.adjustable_feature_id[c];
-		float weight = Mathf.Clamp(feature_mesh().GetBlendShapeWeight(id) + amount, 0, 100);
-		feature_mesh().SetBlendShapeWeight(id, weight);
+		SkinnedMeshRenderer mesh = feature_mesh();
+		float weight = Mathf.Clamp(mesh.GetBlendShapeWeight(id) + amount, 0, 100);
+		mesh.SetBlendShapeWeight(id, weight);
 		GameObject.Find("lbl_adjf_value_" + c).GetComponent<Text>().text = Mathf.RoundToInt(weight).ToString();
 		A_Game_Loop.persistant.set_selection_info_message(ModelCard.adjustable_feature_label[c] + ": " + Mathf.RoundToInt(weight), true, false);
 	}
 
 	public void reset_all_adjustable_features() {
+		SkinnedMeshRenderer mesh = feature_mesh();
 		for (int c = 0; c < ModelCard.adjustable_feature_id.Length; c++) {
-			feature_mesh().SetBlendShapeWeight(ModelCard.adjustable_feature_id[c], 0);
+			mesh.SetBlendShapeWeight(ModelCard.adjustable_feature_id[c], 0);
 			GameObject.Find("lbl_adjf_value_" + c).GetComponent<Text>().text = "";
 		}
 		A_Game_Loop.persistant.set_selection_info_message("All Features Reset", true, true);

@@ -33,7 +33,8 @@ public class LightControl : MonoBehaviour {
 	/// </summary>
 	public float move(float x, float y) {
 		transform.RotateAround(origin.transform.position, Vector3.up, x);
-		GetComponent<Light>().intensity = Mathf.Clamp(GetComponent<Light>().intensity + y / 100, 0, 8);
-		return GetComponent<Light>().intensity;
+		Light light = GetComponent<Light>();
+		light.intensity = Mathf.Clamp(light.intensity + y / 100, 0, 8);
+		return light.intensity;
 	}
 }
