@@ -1,7 +1,8 @@
 /*
  * The rest of the play scene's loop: what a drag does in each game state (mouse_action) and how a
- * release ends it (mouse_release), choosing what to adjust (a light, the platform or nothing),
- * platform and skin changes, the joint panel, the tutorial steps, and the staged screenshot save.
+ * release ends it (mouse_release), the feature buttons, choosing what to adjust (a light, the
+ * platform or nothing), platform and skin changes, the lever and link switches, the joint panel,
+ * the tutorial and its steps, and the staged screenshot save.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -146,6 +147,20 @@ public partial class A_Game_Loop : MonoBehaviour {
 		}
 	}
 
+	/// <summary>
+	/// Feature button i: a drag now moves feature i. Without the full version or a trial, a feature
+	/// past the card's free ones opens the purchase panel instead, as a locked clip does.
+	/// </summary>
+	public void user_hit_adjustable_feature_button(int i) {
+		if (!ModelCard.user_bought_full_version && !ModelCard.user_activated_trial && i >= ModelCard.number_of_free_adjustable_features) {
+			open_in_app_purchase_menu();
+			return;
+		}
+		currently_adjusting_feature = i;
+		ChangeCurrentGameState(STATE_ADJUSTING_FEATURES);
+		set_selection_info_message(ModelCard.adjustable_feature_label[i], true, true);
+	}
+
 	#endregion
 
 	#region Adjust target, platform and skins
@@ -205,6 +220,25 @@ public partial class A_Game_Loop : MonoBehaviour {
 		if (user_pressed) set_selection_info_message(i == -1 ? "No Platform" : "Platform " + (i + 1), true, true);
 	}
 
+	/// <summary>
+	/// The lever switch: a drag in joint rotate turns the limb about its lever, and the platform
+	/// tilts instead of rising.
+	/// </summary>
+	public void user_hit_lever_switch_button() {
+		adjust_type_switch = !adjust_type_switch;
+		set_selection_info_message(adjust_type_switch ? "Lever Switch On" : "Lever Switch Off", true, true);
+		if (tutorial_is_on && tutorial_state == tutorial_state_limb_lever_switch) tutorial_int_progress++;
+	}
+
+	/// <summary>
+	/// Whether the model rises and falls with the platform.
+	/// </summary>
+	public void user_hit_link_model_to_platform_button() {
+		link_model_to_platform_is_on = !link_model_to_platform_is_on;
+		update_link_model_to_platform_status();
+		set_selection_info_message(link_model_to_platform_is_on ? "Model Linked to Platform" : "Model Not Linked to Platform", true, true);
+	}
+
 	public void set_skin_option_1(int i) {
 		current_skin_option_1 = i;
 		set_skin(ModelCard.skin_option_1_bodypart_name, ModelCard.skin_option_1_materials, i);
@@ -241,10 +275,40 @@ public partial class A_Game_Loop : MonoBehaviour {
 		player.enable_or_disable_model_renderer();
 	}
 
+	/// <summary>
+	/// The joint buttons: 0 opens or closes the joint panel, 1 shows or hides the other joints
+	/// (blue), 2 the selected joint (yellow).
+	/// </summary>
+	public void user_hit_joint_button(int i) {
+		if (i == 0) joint_menu_is_open = !joint_menu_is_open;
+		if (i == 1) joint_blue_is_on = !joint_blue_is_on;
+		if (i == 2) joint_yellow_is_on = !joint_yellow_is_on;
+		update_joint_panel();
+		if (i == 0) set_selection_info_message(joint_menu_is_open ? "Joint Options" : "Joint Options Closed", true, true);
+		if (i == 1) set_selection_info_message(joint_blue_is_on ? "Showing Other Joints" : "Hiding Other Joints", true, true);
+		if (i == 2) set_selection_info_message(joint_yellow_is_on ? "Showing Selected Joint" : "Hiding Selected Joint", true, true);
+		if (tutorial_is_on && tutorial_state == tutorial_state_show_joints && i == 0) tutorial_int_progress++;
+		if (tutorial_is_on && tutorial_state == tutorial_state_show_unselected_joints && i == 1) tutorial_int_progress++;
+	}
+
+	/// <summary>
+	/// Turns the tutorial on or off, and saves that for the next start.
+	/// </summary>
+	public void user_hit_tutorial_button() {
+		tutorial_is_on = !tutorial_is_on;
+		PlayerPrefs.SetInt("tutorial_is_on", tutorial_is_on ? 1 : 0);
+		PlayerPrefs.Save();
+		update_tutorial_button_label();
+		GameObject.Find("pnl_tutorial").transform.localScale = tutorial_is_on ? Vector3.one : Vector3.zero;
+		if (tutorial_is_on) update_current_tutorial_state();
+		set_selection_info_message(tutorial_is_on ? "Tutorial On" : "Tutorial Off", true, true);
+	}
+
 	// The tutorial's steps in the order they are taught, with the line each shows.
 	static readonly int[] tutorial_steps = {
 		tutorial_state_camera_rotate, tutorial_state_camera_pan, tutorial_state_camera_distance,
 		tutorial_state_camera_zoom, tutorial_state_camera_spin, tutorial_state_camera_angle,
+		tutorial_state_show_joints, tutorial_state_show_unselected_joints, tutorial_state_limb_select,
 		tutorial_state_limb_rotate, tutorial_state_limb_angle, tutorial_state_limb_roll,
 		tutorial_state_limb_deselect, tutorial_state_light_select, tutorial_state_light_rotate,
 		tutorial_state_light_brightness, tutorial_state_light_color, tutorial_state_light_sliders,
@@ -253,12 +317,13 @@ public partial class A_Game_Loop : MonoBehaviour {
 		tutorial_state_animation_ok_or_cancel, tutorial_state_adjustable_features,
 		tutorial_state_adjustable_features_adjust, tutorial_state_adjustable_features_done,
 		tutorial_state_appearance_background, tutorial_state_appearance_platform,
-		tutorial_state_appearance_grid, tutorial_state_drawedit, tutorial_state_finished
+		tutorial_state_limb_lever_switch, tutorial_state_appearance_grid, tutorial_state_drawedit, tutorial_state_finished
 	};
 	static readonly string[] tutorial_texts = {
 		"Hold Rotate and drag to turn the camera.", "Hold Pan and drag to move the camera.",
 		"Hold Distance and drag to move the camera nearer.", "Hold Zoom and drag to zoom.",
 		"Hold Spin and drag to spin the camera.", "Hold Angle and drag to tilt the camera.",
+		"Press Joint.", "Turn on the blue joints.", "Touch a joint to select its limb.",
 		"Hold Rotate and drag sideways to turn the limb.", "Drag up and down to angle the limb.",
 		"Hold Roll and drag to roll the limb.", "Press Deselect.", "Press a light button.",
 		"Hold Adjust and drag sideways to move the light.", "Drag up and down for brightness.",
@@ -266,7 +331,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 		"Pick an animation.", "Hold Speed Control and drag.", "Press Play or Pause.",
 		"Pause, hold Frame Control and drag.", "Press OK or Cancel.", "Open the adjustable features.",
 		"Hold a feature and drag.", "Press Done.", "Press Background.", "Press Platform.",
-		"Press Grid.", "Press Draw.", "You have finished the tutorial!"
+		"Press Lever Switch.", "Press Grid.", "Press Draw.", "You have finished the tutorial!"
 	};
 
 	/// <summary>

@@ -976,10 +976,12 @@ public partial class A_Game_Loop : MonoBehaviour {
     /// <summary>
     /// Called from Update on the frame finger one first touches, after touch_x and touch_y are set
     /// but before fps_touch_down is cleared and before a second finger landing in the same frame is
-    /// recorded; it only logs the current mode.
+    /// recorded; it logs the current mode, and with no control held a touch on a joint marker
+    /// selects that limb.
     /// </summary>
     public void mouse_initial_press()
     {
         show_game_state();
+        if (current_game_state == STATE_ADJUSTING_MODEL) player.select_limb_at(touch_x, touch_y);
     }
 }

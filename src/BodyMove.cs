@@ -2,7 +2,8 @@
  * Sits on the loaded model. It turns the selected bone of ModelCard's bone table about the axes its
  * set_bone row gives, saves and loads every bone's rotation and position, puts the card's skin
  * materials on the model's meshes, moves the adjustable features (blend shapes) and shows the joint
- * markers in edit mode.
+ * markers in edit mode. A touch on a showing joint marker selects its bone; a touch on no marker
+ * leaves the selection as it is.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -11,9 +12,12 @@ public class BodyMove : MonoBehaviour {
 
 	public Animator anim;
 
-	// The bone being posed, an index into ModelCard.body_bones: the first bone to begin with, -1
-	// once deselected.
+	// The bone being posed, an index into ModelCard.body_bones: the first bone to begin with, the
+	// bone whose joint marker was touched, -1 once deselected.
 	public int selected_limb_index;
+
+	// How near a touch must land to a joint marker's centre on the screen, in pixels.
+	const float joint_marker_radius = 30f;
 
 	private GameObject origin;
 
@@ -46,6 +50,28 @@ public class BodyMove : MonoBehaviour {
 		if (a_limb_is_selected()) {
 			A_Game_Loop.persistant.set_selection_info_message("Selected: " + selected_limb_label(), true, true);
 		}
+	}
+
+	/// <summary>
+	/// Selects the bone whose showing joint marker lies under the screen point (x, y), the one
+	/// nearest the camera where markers overlap, as the camera's ray would hit it.
+	/// </summary>
+	public void select_limb_at(float x, float y) {
+		int hit = -1;
+		float nearest = 0;
+		for (int i = 0; i < ModelCard.body_bones.Length; i++) {
+			if (!bone(i).GetComponent<Renderer>().enabled) continue;
+			Vector3 marker = Camera.main.WorldToScreenPoint(bone(i).position);
+			float off = Mathf.Sqrt((marker.x - x) * (marker.x - x) + (marker.y - y) * (marker.y - y));
+			if (marker.z <= 0 || off > joint_marker_radius || (hit != -1 && marker.z >= nearest)) continue;
+			hit = i;
+			nearest = marker.z;
+		}
+		if (hit == -1) return;
+		selected_limb_index = hit;
+		MarkSelectedLimb();
+		A_Game_Loop game = A_Game_Loop.persistant;
+		if (game.tutorial_is_on && game.tutorial_state == A_Game_Loop.tutorial_state_limb_select) game.tutorial_int_progress++;
 	}
 
 	public void deselect() {

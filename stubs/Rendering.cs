@@ -216,6 +216,15 @@ namespace UnityEngine
         public Color backgroundColor { get; set; } = new Color(0.19f, 0.30f, 0.47f, 0f);
         public RenderTexture targetTexture { get; set; }
 
+        // A point in the world on the screen: x and y in pixels from the bottom left (fieldOfView is
+        // the vertical angle), z its depth in front of the camera.
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            Vector3 view = Quaternion.Inverse(transform.rotation) * (position - transform.position);
+            float focal = Screen.height / 2f / (float)Math.Tan(fieldOfView * Math.PI / 360);
+            return new Vector3(Screen.width / 2f + view.x / view.z * focal, Screen.height / 2f + view.y / view.z * focal, view.z);
+        }
+
         // Only the background: there is no geometry to draw.
         public void Render()
         {

@@ -222,18 +222,34 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
+	public void The_tutorial_button_turns_the_tutorial_off_for_this_and_the_next_start() {
+		A_Game_Loop game = StartModel("zBearCard", 0);
+		game.activate_options_panel();
+		game.user_hit_tutorial_button();
+		Assert.Equal("Tutorial: Off", Text("lbl_tutorial"));
+		Assert.False(Shown("pnl_tutorial"));
+		PlayerPrefs.path = PlayerPrefs.path; // reads the saved file back
+		Assert.Equal(0, PlayerPrefs.GetInt("tutorial_is_on", -1));
+		Assert.False(StartModel("zBearCard", 0).tutorial_is_on);
+
+		A_Game_Loop.persistant.user_hit_tutorial_button();
+		Assert.True(Shown("pnl_tutorial"));
+		Assert.Equal("Tutorial: On", Text("lbl_tutorial"));
+	}
+
+	[Fact]
 	public void Tutorial_moves_to_the_next_step_when_its_goal_is_met_and_skips_features_the_model_lacks() {
 		A_Game_Loop game = StartModel("zBearCard", 0);
 		Assert.True(Shown("pnl_tutorial"));
-		Assert.StartsWith("1/30:", Text("lbl_tutorial_step"));
+		Assert.StartsWith("1/34:", Text("lbl_tutorial_step"));
 
 		game.tutorial_state = A_Game_Loop.tutorial_state_appearance_grid;
 		game.activate_edit_mode_buttons();
-		Assert.StartsWith("28/30:", Text("lbl_tutorial_step"));
+		Assert.StartsWith("32/34:", Text("lbl_tutorial_step"));
 		game.grid_button(true, 0);
 		game.activate_edit_mode_buttons();
 		Assert.Equal(A_Game_Loop.tutorial_state_drawedit, game.tutorial_state);
-		Assert.StartsWith("29/30:", Text("lbl_tutorial_step"));
+		Assert.StartsWith("33/34:", Text("lbl_tutorial_step"));
 
 		game.tutorial_state = A_Game_Loop.tutorial_state_animation_ok_or_cancel;
 		game.tutorial_int_progress = 1;
@@ -242,7 +258,7 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void Joint_panel_stays_closed_and_joints_show_by_colour_only_in_edit_mode() {
+	public void Joint_buttons_open_the_panel_and_show_the_joints_by_colour_only_in_edit_mode() {
 		A_Game_Loop game = StartModel("zBearCard", 0);
 		Private<BodyMove>(game, "player").selected_limb_index = 6;
 		Renderer head = GameObject.Find("Head").GetComponent<Renderer>();
@@ -252,13 +268,19 @@ public class MenuTests : SceneTest {
 		Assert.True(head.enabled);
 		Assert.False(jaw.enabled);
 
-		game.joint_blue_is_on = true;
-		game.update_joint_panel();
+		game.tutorial_state = A_Game_Loop.tutorial_state_show_joints;
+		game.user_hit_joint_button(0);
+		Assert.True(Shown("pnl_joint_options"));
+		Assert.Equal(1f, game.tutorial_int_progress);
+		game.user_hit_joint_button(1);
 		Assert.True(Shown("img_joint_blue_on"));
 		Assert.True(jaw.enabled);
+		game.user_hit_joint_button(2);
+		Assert.False(Shown("img_joint_yellow_on"));
+		Assert.False(head.enabled);
+		Assert.Equal("Hiding Selected Joint", Text("lbl_selection_info"));
 
 		game.user_hit_draw_edit_button(true);
-		Assert.False(head.enabled);
 		Assert.False(jaw.enabled);
 	}
 }

@@ -77,18 +77,6 @@ public class PlaySceneTests : SceneTest {
 	}
 
 	[Fact]
-	public void Link_icon_shows_whether_the_model_follows_the_platform() {
-		A_Game_Loop game = StartModel("zBearCard", 0);
-		game.user_hit_platform_button();
-		Assert.True(Shown("img_link_link_on"));
-		Assert.False(Shown("img_link_link_off"));
-		game.link_model_to_platform_is_on = false;
-		game.update_link_model_to_platform_status();
-		Assert.True(Shown("img_link_link_off"));
-		Assert.False(Shown("img_link_link_on"));
-	}
-
-	[Fact]
 	public void Animation_menu_plays_a_clip_through_the_frames_pauses_loops_and_closes() {
 		A_Game_Loop game = StartModel("zFemaleCard", 0);
 		Animator anim = Private<BodyMove>(game, "player").anim;

@@ -17,6 +17,11 @@ public class TouchTests : SceneTest {
 		Touch((0, TouchPhase.Ended, x, y));
 	}
 
+	static void Tap(float x, float y) {
+		Touch((0, TouchPhase.Began, x, y));
+		Touch((0, TouchPhase.Ended, x, y));
+	}
+
 	static void Near(Vector3 expected, Vector3 actual) {
 		Assert.True(Vector3.Distance(expected, actual) < 0.001f, "expected " + expected + ", got " + actual);
 	}
@@ -41,6 +46,54 @@ public class TouchTests : SceneTest {
 	}
 
 	[Fact]
+	public void A_touch_on_a_showing_joint_marker_selects_its_limb_and_a_touch_elsewhere_does_not() {
+		A_Game_Loop game = StartModel("zBearCard", 0);
+		BodyMove player = Private<BodyMove>(game, "player");
+		Transform camera = Camera.main.transform;
+		// Forearm_L and, behind it, Head stand on the camera's axis: their markers are at the
+		// screen's centre, and the nearer one is touched.
+		Bone("Forearm_L").position = camera.position + camera.forward * 2;
+		Bone("Head").position = camera.position + camera.forward * 4;
+		int forearm = Array.IndexOf(ModelCard.body_bones, "Forearm_L");
+		Tap(640, 360);
+		Assert.Equal(0, player.selected_limb_index); // the other joints' markers are hidden
+
+		game.user_hit_joint_button(1);
+		game.tutorial_state = A_Game_Loop.tutorial_state_limb_select;
+		Tap(640, 360);
+		Assert.Equal(forearm, player.selected_limb_index);
+		Assert.Equal("Selected: " + ModelCard.body_bone_label[forearm], Text("lbl_selection_info"));
+		Assert.Equal(1f, game.tutorial_int_progress);
+		Tap(100, 600);
+		Assert.Equal(forearm, player.selected_limb_index);
+
+		// Not while a control is held, nor in draw mode.
+		game.deselect();
+		game.ChangeCurrentGameState(A_Game_Loop.STATE_CAMERA_ROTATE);
+		Tap(640, 360);
+		game.user_hit_draw_edit_button(true);
+		Tap(640, 360);
+		Assert.Equal(-1, player.selected_limb_index);
+	}
+
+	[Fact]
+	public void A_feature_button_chooses_the_feature_a_drag_moves_and_a_locked_one_opens_the_purchase_panel() {
+		A_Game_Loop game = StartModel("zFemaleCard", 0);
+		SkinnedMeshRenderer face = GameObject.Find("BodyUpGeo1").GetComponent<SkinnedMeshRenderer>();
+		game.clicked_adjustable_features();
+		game.user_hit_adjustable_feature_button(3);
+		Assert.Equal(ModelCard.adjustable_feature_label[3], Text("lbl_selection_info"));
+		Drag(600, 324);
+		Assert.Equal(12.5f, face.GetBlendShapeWeight(ModelCard.adjustable_feature_id[3]), 3);
+		Assert.Equal(0f, face.GetBlendShapeWeight(ModelCard.adjustable_feature_id[0]));
+
+		// The card gives five free features.
+		game.user_hit_adjustable_feature_button(5);
+		Assert.True(Shown("pnl_purchase_menu"));
+		Assert.Equal(3, game.currently_adjusting_feature);
+	}
+
+	[Fact]
 	public void A_drag_in_limb_roll_turns_the_selected_bone_about_its_roll_axis() {
 		A_Game_Loop game = StartModel("zBearCard", 0);
 		game.ChangeCurrentGameState(A_Game_Loop.STATE_LIMB_ROLL);
@@ -52,7 +105,8 @@ public class TouchTests : SceneTest {
 	public void The_lever_switch_turns_a_bone_about_its_lever_axis_and_not_a_bone_without_one() {
 		A_Game_Loop game = StartModel("zBearCard", 0);
 		BodyMove player = Private<BodyMove>(game, "player");
-		game.adjust_type_switch = true;
+		game.user_hit_lever_switch_button();
+		Assert.Equal("Lever Switch On", Text("lbl_selection_info"));
 		// Levers: Forearm_L 0 (the x axis), Pelvis -3 (the x axis the other way), Spine.1 -1 (none).
 		foreach (string name in new[] { "Forearm_L", "Pelvis", "Spine.1" }) {
 			player.selected_limb_index = Array.IndexOf(ModelCard.body_bones, name);
@@ -193,6 +247,23 @@ public class TouchTests : SceneTest {
 		Drag(600, 324);
 		Near(origin + Quaternion.AngleAxis(12.5f, Vector3.up) * (position - origin), sun.position);
 		Assert.Equal(intensity + 0.2f, sun.GetComponent<Light>().intensity, 4);
+	}
+
+	[Fact]
+	public void The_link_switch_lets_the_platform_rise_without_the_model() {
+		A_Game_Loop game = StartModel("zBearCard", 0);
+		Transform platform = GameObject.Find("obj_platform").transform;
+		Transform model = Private<BodyMove>(game, "player").transform;
+		float platform_y = platform.position.y, model_y = model.position.y;
+		game.user_hit_platform_button();
+		Assert.True(Shown("img_link_link_on"));
+		game.user_hit_link_model_to_platform_button();
+		Assert.True(Shown("img_link_link_off"));
+		Assert.False(Shown("img_link_link_on"));
+		game.ChangeCurrentGameState(A_Game_Loop.STATE_ADJUSTING_SELECTED);
+		Drag(600, 324);
+		Assert.True(platform.position.y > platform_y);
+		Assert.Equal(model_y, model.position.y);
 	}
 
 	[Fact]
