@@ -280,15 +280,21 @@ public partial class A_Game_Loop : MonoBehaviour {
 	/// (blue), 2 the selected joint (yellow).
 	/// </summary>
 	public void user_hit_joint_button(int i) {
-		if (i == 0) joint_menu_is_open = !joint_menu_is_open;
-		if (i == 1) joint_blue_is_on = !joint_blue_is_on;
-		if (i == 2) joint_yellow_is_on = !joint_yellow_is_on;
+		if (i == 0) {
+			joint_menu_is_open = !joint_menu_is_open;
+			set_selection_info_message(joint_menu_is_open ? "Joint Options" : "Joint Options Closed", true, true);
+			if (tutorial_is_on && tutorial_state == tutorial_state_show_joints) tutorial_int_progress++;
+		}
+		if (i == 1) {
+			joint_blue_is_on = !joint_blue_is_on;
+			set_selection_info_message(joint_blue_is_on ? "Showing Other Joints" : "Hiding Other Joints", true, true);
+			if (tutorial_is_on && tutorial_state == tutorial_state_show_unselected_joints) tutorial_int_progress++;
+		}
+		if (i == 2) {
+			joint_yellow_is_on = !joint_yellow_is_on;
+			set_selection_info_message(joint_yellow_is_on ? "Showing Selected Joint" : "Hiding Selected Joint", true, true);
+		}
 		update_joint_panel();
-		if (i == 0) set_selection_info_message(joint_menu_is_open ? "Joint Options" : "Joint Options Closed", true, true);
-		if (i == 1) set_selection_info_message(joint_blue_is_on ? "Showing Other Joints" : "Hiding Other Joints", true, true);
-		if (i == 2) set_selection_info_message(joint_yellow_is_on ? "Showing Selected Joint" : "Hiding Selected Joint", true, true);
-		if (tutorial_is_on && tutorial_state == tutorial_state_show_joints && i == 0) tutorial_int_progress++;
-		if (tutorial_is_on && tutorial_state == tutorial_state_show_unselected_joints && i == 1) tutorial_int_progress++;
 	}
 
 	/// <summary>

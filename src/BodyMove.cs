@@ -60,8 +60,9 @@ public class BodyMove : MonoBehaviour {
 		int hit = -1;
 		float nearest = 0;
 		for (int i = 0; i < ModelCard.body_bones.Length; i++) {
-			if (!bone(i).GetComponent<Renderer>().enabled) continue;
-			Vector3 marker = Camera.main.WorldToScreenPoint(bone(i).position);
+			Transform joint = bone(i);
+			if (!joint.GetComponent<Renderer>().enabled) continue;
+			Vector3 marker = Camera.main.WorldToScreenPoint(joint.position);
 			float off = Mathf.Sqrt((marker.x - x) * (marker.x - x) + (marker.y - y) * (marker.y - y));
 			if (marker.z <= 0 || off > joint_marker_radius || (hit != -1 && marker.z >= nearest)) continue;
 			hit = i;
