@@ -250,32 +250,26 @@ public class TouchTests : SceneTest {
 	}
 
 	[Fact]
-	public void The_link_switch_lets_the_platform_rise_without_the_model() {
+	public void Adjusting_the_platform_raises_it_and_the_linked_model_with_it_and_the_link_switch_unlinks_it() {
 		A_Game_Loop game = StartModel("zBearCard", 0);
 		Transform platform = GameObject.Find("obj_platform").transform;
 		Transform model = Private<BodyMove>(game, "player").transform;
 		float platform_y = platform.position.y, model_y = model.position.y;
 		game.user_hit_platform_button();
 		Assert.True(Shown("img_link_link_on"));
-		game.user_hit_link_model_to_platform_button();
-		Assert.True(Shown("img_link_link_off"));
-		Assert.False(Shown("img_link_link_on"));
-		game.ChangeCurrentGameState(A_Game_Loop.STATE_ADJUSTING_SELECTED);
-		Drag(600, 324);
-		Assert.True(platform.position.y > platform_y);
-		Assert.Equal(model_y, model.position.y);
-	}
-
-	[Fact]
-	public void Adjusting_the_platform_raises_it_and_the_linked_model_with_it() {
-		A_Game_Loop game = StartModel("zBearCard", 0);
-		Transform platform = GameObject.Find("obj_platform").transform;
-		Transform model = Private<BodyMove>(game, "player").transform;
-		float platform_y = platform.position.y, model_y = model.position.y;
-		game.user_hit_platform_button();
 		game.ChangeCurrentGameState(A_Game_Loop.STATE_ADJUSTING_SELECTED);
 		Drag(600, 324);
 		Assert.True(platform.position.y > platform_y);
 		Assert.Equal(platform.position.y - platform_y, model.position.y - model_y, 4);
+
+		game.user_hit_link_model_to_platform_button();
+		Assert.True(Shown("img_link_link_off"));
+		Assert.False(Shown("img_link_link_on"));
+		platform_y = platform.position.y;
+		model_y = model.position.y;
+		game.ChangeCurrentGameState(A_Game_Loop.STATE_ADJUSTING_SELECTED);
+		Drag(600, 324);
+		Assert.True(platform.position.y > platform_y);
+		Assert.Equal(model_y, model.position.y);
 	}
 }
