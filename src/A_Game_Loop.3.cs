@@ -200,8 +200,8 @@ public partial class A_Game_Loop : MonoBehaviour {
         if (animating_model == 1) player.anim.enabled = false;
         GameObject.Find ("pnl_battery_saver_options").transform.localScale  = new Vector3 (1f, 1f, 1f);
         // Loads the saved frame rates from PlayerPrefs, keyed fpsTouching and fpsNoTouching.
-        fps_touching = PlayerPrefs.GetInt ("fpsTouching", tutorial_state_limb_roll);
-        fps_notouching = PlayerPrefs.GetInt ("fpsNoTouching", tutorial_state_limb_roll);
+        fps_touching = PlayerPrefs.GetInt ("fpsTouching", 30);
+        fps_notouching = PlayerPrefs.GetInt ("fpsNoTouching", 30);
         GameObject.Find ("txt_fps_touching_value").GetComponent<Text> ().text = fps_touching.ToString ();
         GameObject.Find ("txt_fps_notouching_value").GetComponent<Text> ().text = fps_notouching.ToString ();
         // Sliders work in fractions of 30 fps, with a float cast to avoid integer division.
@@ -345,6 +345,7 @@ public partial class A_Game_Loop : MonoBehaviour {
         GameObject.Find ("pnl_showcase").transform.localScale  = Vector3.zero;
         GameObject.Find ("btn_showcase_back").transform.localScale  = Vector3.zero;
         GameObject.Find ("btn_showcase_viewother").transform.localScale  = Vector3.zero;
+        GameObject.Find ("btn_showcase_return").transform.localScale  = Vector3.zero;
 
         // The four light controls are hidden through their own show method rather than by scale.
         light_control_0.show (false);

@@ -155,11 +155,13 @@ public partial class A_Game_Loop : MonoBehaviour {
 			GameObject.Find("spr_background_color").GetComponent<Image>().color = current_background_color;
 			set_values_and_colors_of_background_color_sliders();
 		}else {
-			// For lights, only the hue comes from the slider. Saturation is kept from color_new
+			// For lights, only the hue comes from the slider. Saturation is kept from color_new,
+			// raised to 0.001 so a white light keeps the hue for the saturation handler's read,
 			// and value is forced to 1, so the light colours built here are always at full
 			// brightness.
 			Color.RGBToHSV(color_new, out color_h, out color_s, out color_v);
 			color_h = hue;
+			if(color_s < 0.001f) {color_s = 0.001f;}
 			color_hue = Color.HSVToRGB(color_h, 1, 1);
 			GameObject.Find("spr_color_brightness").GetComponent<Image>().color = color_hue;//HSVToRGB(h,1,1)
 			color_new = Color.HSVToRGB(color_h, color_s, 1);

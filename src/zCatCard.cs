@@ -139,7 +139,7 @@ public class zCatCard : MonoBehaviour {
 			ModelCard.uses_skin_option_2 = false;
 			ModelCard.uses_skin_option_3 = false;
 			ModelCard.uses_platform_options = true;
-			ModelCard.default_platform = 5;
+			ModelCard.default_platform = 4;
 			ModelCard.default_background = 0;
 			break;
 		case 2:
@@ -247,7 +247,7 @@ public class zCatCard : MonoBehaviour {
 		ModelCard.set_background_image("grassandsky");
 		ModelCard.set_background_sprite_end();
 
-		ModelCard.set_background_skybox_begin(4);
+		ModelCard.set_background_skybox_begin(3);
 		ModelCard.set_background_skybox("basic_blue");
 		ModelCard.set_background_skybox("basic_grass");
 		ModelCard.set_background_skybox("basic_sand");

@@ -210,11 +210,11 @@ public class zLionCard : MonoBehaviour {
 	
 	public static void load_skin_options_of_techarts_female_lion () {
 		ModelCard.skin_option_1_materials = new string[ 1, 5 ];
-		ModelCard.skin_option_1_materials [0, 0] = "Materials_Models/mat_techarts_male_lion_default";
-		ModelCard.skin_option_1_materials [0, 1] = "Materials_Models/mat_techarts_male_lion";
-		ModelCard.skin_option_1_materials [0, 2] = "Materials_Models/mat_techarts_male_lion_stone";
-		ModelCard.skin_option_1_materials [0, 3] = "Materials_Models/mat_techarts_male_lion_gold";
-		ModelCard.skin_option_1_materials [0, 4] = "Materials_Models/mat_techarts_male_lion_silhouette";
+		ModelCard.skin_option_1_materials [0, 0] = "Materials_Models/mat_techarts_female_lion_default";
+		ModelCard.skin_option_1_materials [0, 1] = "Materials_Models/mat_techarts_female_lion";
+		ModelCard.skin_option_1_materials [0, 2] = "Materials_Models/mat_techarts_female_lion_stone";
+		ModelCard.skin_option_1_materials [0, 3] = "Materials_Models/mat_techarts_female_lion_gold";
+		ModelCard.skin_option_1_materials [0, 4] = "Materials_Models/mat_techarts_female_lion_silhouette";
 		ModelCard.load_skin_1_thumbs ("000000000000000");
 	}
 	

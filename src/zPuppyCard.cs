@@ -311,7 +311,7 @@ public class zPuppyCard : MonoBehaviour
 		ModelCard.set_background_image("spotlight");
 		ModelCard.set_background_image("grassandsky");
 		ModelCard.set_background_sprite_end();
-		ModelCard.set_background_skybox_begin(4);
+		ModelCard.set_background_skybox_begin(3);
 		ModelCard.set_background_skybox("basic_blue");
 		ModelCard.set_background_skybox("basic_grass");
 		ModelCard.set_background_skybox("basic_sand");

@@ -40,7 +40,6 @@ public class CardTests : SceneTest {
 		Assert.False(Shown("img_credit_14"));
 		Assert.Equal(new[] { "mat_floor_grass", "mat_floor_dirt", "mat_floor_hardwood", "mat_floor_tile", "mat_floor_carpet" }, ModelCard.platform_material_name);
 		Assert.Equal(new[] { "img_background_cloudysky", "img_background_space", "img_background_spotlight", "img_background_grassandsky" }, ModelCard.background_sprite_name);
-		// begin(4) with three skyboxes added: the list ends at the three.
 		Assert.Equal(new[] { "skybox_basic_blue", "skybox_basic_grass", "skybox_basic_sand" }, ModelCard.background_material_name);
 
 		Menu("zElephantCard");
@@ -101,6 +100,10 @@ public class CardTests : SceneTest {
 		Assert.Equal("Right Belly", ModelCard.body_bone_label[60]);
 		Assert.Equal(-3, ModelCard.body_bone_lever[60]);
 		Assert.Equal(new[] { 0, 2, 1 }, new[] { ModelCard.body_bone_axis[60, 0], ModelCard.body_bone_axis[60, 1], ModelCard.body_bone_axis[60, 2] });
+
+		// Normal Cat's default floor is the last of the five pet floors.
+		StartModel("zCatCard", 1);
+		Assert.Equal("mat_floor_carpet", GameObject.Find("obj_platform").GetComponent<Renderer>().material.name);
 	}
 
 	[Fact]
@@ -138,6 +141,9 @@ public class CardTests : SceneTest {
 		Assert.True(Shown("btn_skin_option_1_9"));
 		Assert.False(Shown("btn_skin_option_1_10"));
 		Assert.False(Shown("btn_skin_option_2_0"));
+
+		Load(Menu("zLionCard"), 2);
+		Assert.Equal("Materials_Models/mat_techarts_female_lion", ModelCard.skin_option_1_materials[0, 1]);
 
 		Load(Menu("zFemaleCard"), 0);
 		Assert.Equal(107, ModelCard.number_of_clips);

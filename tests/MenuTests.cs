@@ -30,6 +30,15 @@ public class MenuTests : SceneTest {
 
 		game.switch_to_previous_color();
 		Assert.Equal(Color.white, sun.color);
+
+		// A white light keeps the hue chosen before its saturation.
+		game.user_selected_to_adjust(3);
+		game.user_clicked_color_change();
+		game.slider_change_hue(0.6f);
+		game.slider_change_saturation(0.5f);
+		Color.RGBToHSV(GameObject.Find("Light_0").GetComponent<Light>().color, out h, out s, out v);
+		Assert.Equal(0.6f, h, 3);
+		Assert.Equal(0.5f, s, 3);
 	}
 
 	[Fact]

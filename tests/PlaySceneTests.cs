@@ -220,6 +220,7 @@ public class PlaySceneTests : SceneTest {
 		Assert.False(Shown("img_background"));
 		Assert.True(Shown("pnl_showcase"));
 		Assert.Equal("View Animations", Text("lbl_showcase_title"));
+		Assert.True(Shown("btn_showcase_return"));
 		Assert.True(game.animation_is_playing);
 
 		game.set_skin_option_1(5);
@@ -232,6 +233,7 @@ public class PlaySceneTests : SceneTest {
 		Assert.True(game.water_is_on);
 		Assert.True(Shown("img_background"));
 		Assert.False(Shown("pnl_showcase"));
+		Assert.False(Shown("btn_showcase_return"));
 		Assert.Equal(0, game.current_skin_option_1);
 		Assert.Equal("mat_bear_default", GameObject.Find("BearMiddlePoly").GetComponent<SkinnedMeshRenderer>().material.name);
 	}
