@@ -727,12 +727,12 @@ public partial class A_Game_Loop : MonoBehaviour {
             {
                 // The folder is created before the capture so the file has somewhere to go; the
                 // file name joins a Save prefix, the date and the hour, minute and second.
-                if (!System.IO.Directory.Exists("C:Users/Owner/Desktop/MyMarketingImages/"))
+                if (!System.IO.Directory.Exists("C:/Users/Owner/Desktop/MyMarketingImages/"))
                 {
-                    System.IO.Directory.CreateDirectory("C:Users/Owner/Desktop/MyMarketingImages/");
+                    System.IO.Directory.CreateDirectory("C:/Users/Owner/Desktop/MyMarketingImages/");
                 }
 
-                ScreenCapture.CaptureScreenshot("C:Users/Owner/Desktop/MyMarketingImages/Save"
+                ScreenCapture.CaptureScreenshot("C:/Users/Owner/Desktop/MyMarketingImages/Save"
                     + System.DateTime.Now.ToString("_yyyy-MM-dd_") +
                     System.DateTime.Now.ToString("hh-mm-ss") + ".png");
 

@@ -516,7 +516,7 @@ public class zCrocodileCard : MonoBehaviour {
 		ModelCard.set_bone("Neck.2","Neck 2",1,0,2,-1);
 		ModelCard.set_bone("Head","Head",2,0,1,-1);
 		         
-        ModelCard.set_bone("Jaw","Jaw",2,0,2,3);
+        ModelCard.set_bone("Jaw","Jaw",2,0,1,3);
         
 		ModelCard.set_bone("Eye_L","Left Eye",1,0,2,-1);
 		ModelCard.set_bone("Eye_R","Right Eye",1,0,2,-1);  

@@ -1078,10 +1078,10 @@ public class zElephantCard : MonoBehaviour
 		ModelCard.set_bone ("leftLeg2_LoResFoot", "Left Ankle", 0, 1, 2, -1);
 		ModelCard.set_bone ("leftLeg2_LoResToe", "Left Toes", 0, 1, 2, -1);
 
-		ModelCard.set_bone ("rightLeg2_LoResUpperLeg", "Left Thigh", 0, 1, 2, -1);
-		ModelCard.set_bone ("rightLeg2_LoResLowerLeg", "Left Knee", 0, 1, 2, 1);
-		ModelCard.set_bone ("rightLeg2_LoResFoot", "Left Ankle", 0, 1, 2, -1);
-		ModelCard.set_bone ("rightLeg2_LoResToe", "Left Toes", 0, 1, 2, -1);
+		ModelCard.set_bone ("rightLeg2_LoResUpperLeg", "Right Thigh", 0, 1, 2, -1);
+		ModelCard.set_bone ("rightLeg2_LoResLowerLeg", "Right Knee", 0, 1, 2, 1);
+		ModelCard.set_bone ("rightLeg2_LoResFoot", "Right Ankle", 0, 1, 2, -1);
+		ModelCard.set_bone ("rightLeg2_LoResToe", "Right Toes", 0, 1, 2, -1);
 
 		// The tail closes the list, and the last call is the 41st, matching number_of_bones.
 		ModelCard.set_bone ("tail1_Joint1", "Tail 1", 1, 0, 2, -1);
@@ -1162,10 +1162,10 @@ public class zElephantCard : MonoBehaviour
 		ModelCard.set_bone ("leftLeg2_LoResFoot", "Left Ankle", 0, 1, 2, -1);
 		ModelCard.set_bone ("leftLeg2_LoResToe", "Left Toes", 0, 1, 2, -1);
 
-		ModelCard.set_bone ("rightLeg2_LoResUpperLeg", "Left Thigh", 0, 1, 2, -1);
-		ModelCard.set_bone ("rightLeg2_LoResLowerLeg", "Left Knee", 0, 1, 2, 1);
-		ModelCard.set_bone ("rightLeg2_LoResFoot", "Left Ankle", 0, 1, 2, -1);
-		ModelCard.set_bone ("rightLeg2_LoResToe", "Left Toes", 0, 1, 2, -1);
+		ModelCard.set_bone ("rightLeg2_LoResUpperLeg", "Right Thigh", 0, 1, 2, -1);
+		ModelCard.set_bone ("rightLeg2_LoResLowerLeg", "Right Knee", 0, 1, 2, 1);
+		ModelCard.set_bone ("rightLeg2_LoResFoot", "Right Ankle", 0, 1, 2, -1);
+		ModelCard.set_bone ("rightLeg2_LoResToe", "Right Toes", 0, 1, 2, -1);
 
 		// All three tail joints use 0, 1, 2 here, where the adult uses 1, 0, 2 on the first two.
 		ModelCard.set_bone ("tail1_Joint1", "Tail 1", 0, 1, 2, -1);

@@ -147,7 +147,7 @@ public class zFemaleBikiniCard : MonoBehaviour {
 		
 		ModelCard.skin_option_1_materials[1,0] = "Materials_Models/mat_britney_thong_white";
 		ModelCard.skin_option_1_materials[1,1] = "Materials_Models/mat_britney_thong_blue";
-		ModelCard.skin_option_1_materials[1,2] = "Materials_Models/mat_britney_bra_pink";
+		ModelCard.skin_option_1_materials[1,2] = "Materials_Models/mat_britney_thong_pink";
 		ModelCard.skin_option_1_materials[1,3] = "Materials_Models/mat_britney_thong_yellow";
 		ModelCard.skin_option_1_materials[1,4] = "Materials_Models/mat_britney_thong_grey";
 		ModelCard.skin_option_1_materials[1,5] = "Materials_Models/mat_britney_thong_white";

@@ -115,7 +115,7 @@ public class ScreenshotTests : SceneTest {
 		} finally {
 			Environment.CurrentDirectory = directory;
 		}
-		string file = Assert.Single(Directory.GetFiles(Path.Combine(folder, "C:Users/Owner/Desktop/MyMarketingImages")));
+		string file = Assert.Single(Directory.GetFiles(Path.Combine(folder, "C:/Users/Owner/Desktop/MyMarketingImages")));
 		Assert.Matches("^Save_" + time_stamp, Path.GetFileName(file));
 		(int width, int height, byte[] rows) = ReadPng(file);
 		Assert.Equal(Screen.width, width);
