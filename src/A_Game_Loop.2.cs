@@ -74,8 +74,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 	public void activate_draw_mode_buttons() {
 		drawing_buttons_count = 0;
 		hidden_buttons = false;
-		// 11 marks draw mode in current_game_state.
-		current_game_state = 11; //draw mode
+		current_game_state = STATE_DRAWING;
 		usertappedabutton = false;
 
 		// Must come before the lines below, which re-show only the draw-mode buttons.

@@ -15,9 +15,10 @@ using UnityEngine.SceneManagement;
 public partial class A_Game_Loop : MonoBehaviour {
 
     /// <summary>
-    /// Builds one of two showcase views, animations when current_game_state is 23 and skins
-    /// otherwise. The method can run again while already in the showcase, for example when
-    /// switching from skins to animations, so the saving below is guarded.
+    /// Builds one of two showcase views, animations when current_game_state is
+    /// STATE_SHOWCASE_ANIMATIONS and skins otherwise. The method can run again while already in the
+    /// showcase, for example when switching from skins to animations, so the saving below is
+    /// guarded.
     /// </summary>
     public void open_showcase_scene() {
         deactivate_all_buttons ();
@@ -45,7 +46,7 @@ public partial class A_Game_Loop : MonoBehaviour {
         // since GameObject.Find only returns active objects.
         GameObject.Find ("pnl_showcase").transform.localScale = new Vector3 (1f, 1f, 1f);
         GameObject.Find ("btn_showcase_back").transform.localScale = new Vector3 (1f, 1f, 1f);
-        if (current_game_state == 23) { //View Animations State
+        if (current_game_state == STATE_SHOWCASE_ANIMATIONS) {
             Camera.main.transform.position = ModelCard.camera_showcase_animations_position;
             Camera.main.transform.rotation = ModelCard.camera_showcase_animations_rotation;
             Camera.main.GetComponent<Camera> ().fieldOfView = ModelCard.camera_showcase_animations_fov;
@@ -118,7 +119,7 @@ public partial class A_Game_Loop : MonoBehaviour {
                 StartCoroutine (revert_to_previous_model_state ());
                 animating_model = 0;
                 activate_edit_mode_buttons ();
-                ChangeCurrentGameState (1);
+                ChangeCurrentGameState (STATE_ADJUSTING_MODEL);
                 animation_is_playing = false;
                 load_temporarily_saved_camera_state ();
                 load_temporarily_saved_platform_and_background_state ();
@@ -257,11 +258,11 @@ public partial class A_Game_Loop : MonoBehaviour {
     }
     /// <summary>
     /// Pauses playback through the persistant instance before the purchase panel covers the screen,
-    /// and sets state 19 directly.
+    /// and sets STATE_IN_APP_PURCHASE_MENU directly.
     /// </summary>
     public void open_in_app_purchase_menu() {
         if (persistant.animation_is_playing) persistant.pause_animation_for_menus ();
-        current_game_state = 19;
+        current_game_state = STATE_IN_APP_PURCHASE_MENU;
         deactivate_all_buttons ();
         GameObject.Find ("pnl_purchase_menu").transform.localScale  = new Vector3 (1f, 1f, 1f);
     }
@@ -273,7 +274,7 @@ public partial class A_Game_Loop : MonoBehaviour {
     /// bar. Otherwise the adjustable-features menu comes first, then edit mode, then draw mode.
     /// </summary>
     public void close_menu_and_resume_with_previous_state() {
-        ChangeCurrentGameState (1);
+        ChangeCurrentGameState (STATE_ADJUSTING_MODEL);
         if (animating_model == 0) {
             if (adjustable_features_menu_is_on) activate_adjustable_features_menu ();
             else if (model_edit_mode) activate_edit_mode_buttons ();
@@ -404,8 +405,8 @@ public partial class A_Game_Loop : MonoBehaviour {
         }
         GameObject.Find ("lbl_color_change").GetComponent<Text> ().text = "Color";
         GameObject.Find("btn_color_change").transform.localScale  = new Vector3(1f, 1f, 1f);
-        // Counts this press toward tutorial step 17.
-        if (tutorial_is_on && tutorial_state == 17) tutorial_int_progress += 1;
+        // Counts this press toward the tutorial's new-or-revert step.
+        if (tutorial_is_on && tutorial_state == tutorial_state_light_new_or_revert) tutorial_int_progress += 1;
     }
     public void minimize_color_picker() {
         color_change_menu_open = false;
@@ -419,7 +420,7 @@ public partial class A_Game_Loop : MonoBehaviour {
         player.deselect ();
         user_selected_to_adjust (0);
         show_deselect(false);
-        if (A_Game_Loop.persistant.tutorial_is_on && A_Game_Loop.persistant.tutorial_state == 11) A_Game_Loop.persistant.tutorial_int_progress++; //you're doing the tutorial, and the user just pressed deselect
+        if (A_Game_Loop.persistant.tutorial_is_on && A_Game_Loop.persistant.tutorial_state == tutorial_state_limb_deselect) A_Game_Loop.persistant.tutorial_int_progress++; //you're doing the tutorial, and the user just pressed deselect
     }
     public void show_deselect(bool b) {
         if (b) GameObject.Find ("btn_Deselect").transform.localScale  = new Vector3 (1f, 1f, 1f);

@@ -119,13 +119,13 @@ public partial class A_Game_Loop : MonoBehaviour {
 			GameObject.Find("lbl_color_change").GetComponent<Text>().text = "New";
 			GameObject.Find("pnl_color_picker").transform.localScale = Vector3.one;
 		}
-		// Tutorial steps 15 and 17 each advance on any click here, whether the click opens the
+		// The light colour and new-or-revert tutorial steps each advance on any click here, whether the click opens the
 		// picker or commits a colour.
 		if(tutorial_is_on) {
-			if(tutorial_state == 15) {
+			if(tutorial_state == tutorial_state_light_color) {
 				tutorial_int_progress++;
 			}
-			if(tutorial_state == 17) {
+			if(tutorial_state == tutorial_state_light_new_or_revert) {
 				tutorial_int_progress++;
 			}
 		}
@@ -190,7 +190,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 			GameObject.Find("img_light_3").GetComponent<Image>().color = color_new;
 		}
 		if(tutorial_is_on) {
-			if(tutorial_state == 16) {
+			if(tutorial_state == tutorial_state_light_sliders) {
 				tutorial_int_progress++;
 			}
 		}
@@ -250,7 +250,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 			GameObject.Find("img_light_3").GetComponent<Image>().color = color_new;
 		}
 		if(tutorial_is_on) {
-			if(tutorial_state == 16) {
+			if(tutorial_state == tutorial_state_light_sliders) {
 				tutorial_int_progress++;
 			}
 		}
@@ -275,9 +275,9 @@ public partial class A_Game_Loop : MonoBehaviour {
 			GameObject.Find("spr_background_color").GetComponent<Image>().color = current_background_color;
 			set_values_and_colors_of_background_color_sliders();
 		}
-		// Tutorial step 16 advances from any of the three slider handlers.
+		// The tutorial's slider step advances from any of the three slider handlers.
 		if(tutorial_is_on) {
-			if(tutorial_state == 16) {
+			if(tutorial_state == tutorial_state_light_sliders) {
 				tutorial_int_progress++;
 			}
 		}
@@ -292,7 +292,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 		if(adjustable_features_menu_is_on == false) {
 			activate_adjustable_features_menu();
 			set_selection_info_message("Adjustable Features Menu", true, true);
-			ChangeCurrentGameState(1); //We lied. Set current game state to 1 so this doesn't activate "Animation Menu" for tutorial;
+			ChangeCurrentGameState(STATE_ADJUSTING_MODEL); //We lied. Set current game state to STATE_ADJUSTING_MODEL so this doesn't activate "Animation Menu" for tutorial;
 			adjustable_features_menu_is_on = true;
 			// The pose must be saved before the camera moves; otherwise the saved pose would be
 			// the preset one.
@@ -314,7 +314,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 			}
 			adjustable_features_menu_is_on = false;
 			activate_edit_mode_buttons();
-			ChangeCurrentGameState(1);
+			ChangeCurrentGameState(STATE_ADJUSTING_MODEL);
 		}
 		// Both the step that opens the menu and the step that closes it count a click here,
 		// identified by their tutorial_state fields.
@@ -377,7 +377,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 			}
 			activate_animation_buttons();
 			set_selection_info_message("Animation Menu", true, true);
-			ChangeCurrentGameState(1);
+			ChangeCurrentGameState(STATE_ADJUSTING_MODEL);
 			animating_model = 1;
 			animation_is_playing = false;
 			// The pose is saved before the animator is enabled, so the saved bones hold the
@@ -388,11 +388,11 @@ public partial class A_Game_Loop : MonoBehaviour {
 			disable_animation();
 		}
 		if(tutorial_is_on) {
-			if(tutorial_state == 18) {
+			if(tutorial_state == tutorial_state_animation_menu) {
 				tutorial_int_progress++;
 			}
-			// Step 23 also clears the selection along with its progress.
-			if(tutorial_state == 23) {
+			// The OK-or-cancel step also clears the selection along with its progress.
+			if(tutorial_state == tutorial_state_animation_ok_or_cancel) {
 				tutorial_int_progress++;
 				deselect();
 			}
@@ -405,7 +405,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 	public void disable_animation() {
 		animating_model = 0;
 		activate_edit_mode_buttons();
-		ChangeCurrentGameState(1);
+		ChangeCurrentGameState(STATE_ADJUSTING_MODEL);
 		animation_is_playing = false;
 		player.anim.enabled = false;
 	}
@@ -450,10 +450,10 @@ public partial class A_Game_Loop : MonoBehaviour {
 		StartCoroutine( revert_to_previous_model_state() );
 		animating_model = 0;
 		activate_edit_mode_buttons();
-		ChangeCurrentGameState(1);
+		ChangeCurrentGameState(STATE_ADJUSTING_MODEL);
 		animation_is_playing = false;
 		if(tutorial_is_on) {
-			if(tutorial_state == 23) {
+			if(tutorial_state == tutorial_state_animation_ok_or_cancel) {
 				tutorial_int_progress++;
 				deselect();
 			}
@@ -527,8 +527,8 @@ public partial class A_Game_Loop : MonoBehaviour {
 	
 	/// <summary>
 	/// Adds xx/100 to the speed and clamps it to [-1, 1]; for example, 0.9 plus xx = 30 gives 1.2,
-	/// which is clamped to 1. Negative speeds run the clip backwards in animation_update. Tutorial
-	/// step 20 accumulates the total drag |xx|.
+	/// which is clamped to 1. Negative speeds run the clip backwards in animation_update. The
+	/// tutorial's speed step accumulates the total drag |xx|.
 	/// </summary>
 	public void adjust_animation_speed(float xx) {
 		animation_speed += xx/100;
@@ -539,7 +539,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 			animation_speed = -1;
 		}
 		if(tutorial_is_on) {
-			if(tutorial_state == 20) {
+			if(tutorial_state == tutorial_state_animation_speed) {
 				tutorial_float_progress += Mathf.Abs(xx);
 			}
 		}
@@ -557,7 +557,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 			animation_frame = animation_frame + 1;
 		}
 		if(tutorial_is_on) {
-			if(tutorial_state == 22) {
+			if(tutorial_state == tutorial_state_animation_frame) {
 				tutorial_float_progress += Mathf.Abs(xx);
 			}
 		}
@@ -565,8 +565,8 @@ public partial class A_Game_Loop : MonoBehaviour {
 	/// <summary>
 	/// animation_frame is normalized clip time, so speed 1 plays any clip in one second and 0.5 in
 	/// two, whatever the clip's length. Looping wraps within the same clip. Without looping, an
-	/// unlocked purchase or state 23 steps to the next or previous clip, wrapping across
-	/// number_of_clips; otherwise the same clip wraps.
+	/// unlocked purchase or the animations showcase steps to the next or previous clip, wrapping
+	/// across number_of_clips; otherwise the same clip wraps.
 	/// </summary>
 	public void animation_update() {
 		if(animation_is_playing != false) {
@@ -574,26 +574,27 @@ public partial class A_Game_Loop : MonoBehaviour {
 			if(animation_is_looping == true) {
 				if(animation_frame > 1) {
 					animation_frame = animation_frame - 1;
-					// The selection display is only refreshed in game states 1 and 23.
-					if(current_game_state == 1 || current_game_state == 23) {
+					// The selection display is only refreshed while adjusting the model or in the
+					// animations showcase.
+					if(current_game_state == STATE_ADJUSTING_MODEL || current_game_state == STATE_SHOWCASE_ANIMATIONS) {
 						refresh_animation_selection();
 					}
 				}
 				if(animation_frame < 0) {
 					animation_frame = animation_frame + 1;
-					if(current_game_state == 1 || current_game_state == 23) {
+					if(current_game_state == STATE_ADJUSTING_MODEL || current_game_state == STATE_SHOWCASE_ANIMATIONS) {
 						refresh_animation_selection();
 					}
 				}	
 			} else {
-				if(ModelCard.in_app_purchase_animations_are_unlocked || current_game_state == 23) { 
+				if(ModelCard.in_app_purchase_animations_are_unlocked || current_game_state == STATE_SHOWCASE_ANIMATIONS) { 
 					if(animation_frame > 1) {
 						animation_frame = animation_frame - 1;
 						animation_current_clip++;
 						if(animation_current_clip >= ModelCard.number_of_clips) {
 							animation_current_clip = 0;
 						}
-						if(current_game_state == 1 || current_game_state == 23) {
+						if(current_game_state == STATE_ADJUSTING_MODEL || current_game_state == STATE_SHOWCASE_ANIMATIONS) {
 							refresh_animation_selection();
 						}
 					}
@@ -603,20 +604,20 @@ public partial class A_Game_Loop : MonoBehaviour {
 						if(animation_current_clip < 0) {
 							animation_current_clip = ModelCard.number_of_clips - 1;
 						}
-						if(current_game_state == 1 || current_game_state == 23) {
+						if(current_game_state == STATE_ADJUSTING_MODEL || current_game_state == STATE_SHOWCASE_ANIMATIONS) {
 							refresh_animation_selection();
 						}
 					}
 				} else {
 					if(animation_frame > 1) {
 						animation_frame = animation_frame - 1;
-						if(current_game_state == 1 || current_game_state == 23) {
+						if(current_game_state == STATE_ADJUSTING_MODEL || current_game_state == STATE_SHOWCASE_ANIMATIONS) {
 							refresh_animation_selection();
 						}
 					}
 					if(animation_frame < 0) {
 						animation_frame = animation_frame + 1;
-						if(current_game_state == 1 || current_game_state == 23) {
+						if(current_game_state == STATE_ADJUSTING_MODEL || current_game_state == STATE_SHOWCASE_ANIMATIONS) {
 							refresh_animation_selection();
 						}	
 					}
@@ -630,15 +631,15 @@ public partial class A_Game_Loop : MonoBehaviour {
 		player.anim.Play(ModelCard.animation_name[animation_current_clip], -1, animation_frame);
 	}
 	/// <summary>
-	/// Starts the next clip at frame 0. Without the purchase and outside state 23, clips cycle
-	/// within [0, number_of_free_animations); for example, with 3 free clips, clip 2 goes to 3 and
-	/// wraps to 0.
+	/// Starts the next clip at frame 0. Without the purchase and outside the animations showcase,
+	/// clips cycle within [0, number_of_free_animations); for example, with 3 free clips, clip 2
+	/// goes to 3 and wraps to 0.
 	/// </summary>
 	public void user_clicked_animation_next() {
 		animation_frame = 0;
 		animation_current_clip++;
 		if(ModelCard.in_app_purchase_animations_are_unlocked == false) {
-			if(current_game_state == 23) {
+			if(current_game_state == STATE_SHOWCASE_ANIMATIONS) {
 				if(animation_current_clip >= ModelCard.number_of_clips) {
 					animation_current_clip = 0;
 				}
@@ -656,14 +657,14 @@ public partial class A_Game_Loop : MonoBehaviour {
 	}
 	/// <summary>
 	/// Without the purchase, going below 0 wraps to the last free clip. A clip above the free
-	/// range, reachable in state 23, is clamped down; for example, with 3 free clips, clip 5 goes
-	/// to 4 and is clamped to 2.
+	/// range, reachable in the animations showcase, is clamped down; for example, with 3 free
+	/// clips, clip 5 goes to 4 and is clamped to 2.
 	/// </summary>
 	public void user_clicked_animation_previous() {
 		animation_frame = 0;
 		animation_current_clip--;
 		if(ModelCard.in_app_purchase_animations_are_unlocked == false) {
-			if(current_game_state == 23) {
+			if(current_game_state == STATE_SHOWCASE_ANIMATIONS) {
 				if(animation_current_clip < 0) {
 					animation_current_clip = ModelCard.number_of_clips - 1;
 				}
@@ -711,7 +712,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 			player.anim.Play(ModelCard.animation_name[animation_current_clip], -1, 0);
 			refresh_animation_selection();
 			if(tutorial_is_on) {
-				if(tutorial_state == 19) {
+				if(tutorial_state == tutorial_state_animation_select) {
 					tutorial_int_progress++;
 				}
 			}
@@ -727,7 +728,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 				player.anim.Play(ModelCard.animation_name[animation_current_clip], -1, 0);
 				refresh_animation_selection();
 				if(tutorial_is_on) {
-					if(tutorial_state == 19) {
+					if(tutorial_state == tutorial_state_animation_select) {
 						tutorial_int_progress++;
 					}
 				}

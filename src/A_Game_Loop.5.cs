@@ -16,21 +16,21 @@ player.anim.Play(ModelCard.animation_name[animation_current_clip],-1, animation_
 set_selection_info_message("Paused: "+GameObject.Find("lbl_anim_"+animation_current_clip).GetComponent<Text>().text,true,true);
 }
 refresh_animation_selection();
-if (tutorial_is_on&&tutorial_state==21) {
+if (tutorial_is_on&&tutorial_state==tutorial_state_animation_playpause) {
 tutorial_int_progress=tutorial_int_progress+1;
 }
 }
 void refresh_animation_selection() {
 if (animation_is_playing) {
 if (animation_is_looping) {
-if (current_game_state==23) {
+if (current_game_state==STATE_SHOWCASE_ANIMATIONS) {
 set_selection_info_message("Looping Animation "+(animation_current_clip+1)+" / "+ModelCard.animation_name.Length+": "+GameObject.Find("lbl_anim_"+animation_current_clip).GetComponent<Text>().text,true,true);
 }
 else {
 set_selection_info_message("Looping: "+GameObject.Find("lbl_anim_"+animation_current_clip).GetComponent<Text>().text,true,true);
 }
 }
-else if (current_game_state==23) {
+else if (current_game_state==STATE_SHOWCASE_ANIMATIONS) {
 set_selection_info_message("Playing Animation "+(animation_current_clip+1)+" / "+ModelCard.animation_name.Length+": "+GameObject.Find("lbl_anim_"+animation_current_clip).GetComponent<Text>().text,true,true);
 }
 else {
@@ -139,7 +139,7 @@ player.set_origin(model_origin);
 animation_scroll_position=1;
 adjustable_features_scroll_position=1;
 animating_model=0;
-current_game_state=1;
+current_game_state=STATE_ADJUSTING_MODEL;
 what_is_selected=0;
 selection_info_time=-1;
 information_notification_time=-1;
@@ -220,8 +220,8 @@ return output;
 public void Userhitabutton(bool i) {
 usertappedabutton=i;
 drawing_buttons_count=0;
-if (current_game_state!=13&&current_game_state!=20&&current_game_state!=23&&current_game_state!=24) {
-current_game_state=0;
+if (current_game_state!=STATE_SAVING_SCREENSHOT&&current_game_state!=STATE_OPTIONS_MENU&&current_game_state!=STATE_SHOWCASE_ANIMATIONS&&current_game_state!=STATE_SHOWCASE_SKINS) {
+current_game_state=STATE_NOTHING_SELECTED;
 }
 Debug.Log("CALL WORKED");
 }

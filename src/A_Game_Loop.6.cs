@@ -140,7 +140,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 			ChangeCurrentGameState(model_edit_mode ? STATE_ADJUSTING_MODEL : STATE_DRAWING);
 			break;
 		}
-		if (!model_edit_mode && save_screenshot_stage == STATE_NOTHING_SELECTED && (hidden_buttons || taking_a_screenshot)) {
+		if (!model_edit_mode && save_screenshot_stage == 0 && (hidden_buttons || taking_a_screenshot)) {
 			taking_a_screenshot = false;
 			cam_draw.initialize_drawscene();
 			activate_draw_mode_buttons();
@@ -424,7 +424,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 			} catch (System.Exception e) {
 				message = "Screenshot not saved: " + e.Message;
 			}
-			save_screenshot_stage = STATE_NOTHING_SELECTED;
+			save_screenshot_stage = 0;
 			taking_a_screenshot = false;
 			GameObject.Find("img_screenshot_black").transform.localScale = Vector3.zero;
 			close_menu_and_resume_with_previous_state();

@@ -101,9 +101,9 @@ public partial class A_Game_Loop : MonoBehaviour {
     public int what_is_selected;
 
     /// <summary>
-    /// Starts at 1, STATE_ADJUSTING_MODEL, rather than 0.
+    /// Starts at STATE_ADJUSTING_MODEL rather than STATE_NOTHING_SELECTED.
     /// </summary>
-    public int current_game_state = 1;
+    public int current_game_state = STATE_ADJUSTING_MODEL;
 
     /// <summary>
     /// Modes are plain ints rather than an enum, so current_game_state can hold any int, and each
@@ -186,7 +186,7 @@ public partial class A_Game_Loop : MonoBehaviour {
     // 3. Then it does the render to texture, matching images the size of the render texture
     // and WriteAllBytes to save the screenshot as a .png
 
-    private int save_screenshot_stage = STATE_NOTHING_SELECTED;
+    private int save_screenshot_stage = 0;
     private Texture2D blacktex;
 
     private string screenshot_source_save_path;
@@ -674,7 +674,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             }
 
             // run_screenshot_sequence is called on every frame the stage is nonzero.
-            if (save_screenshot_stage != STATE_NOTHING_SELECTED)
+            if (save_screenshot_stage != 0)
             {
                 run_screenshot_sequence();
             }
