@@ -205,10 +205,10 @@ public partial class A_Game_Loop : MonoBehaviour {
         fps_notouching = PlayerPrefs.GetInt ("fpsNoTouching", 30);
         GameObject.Find ("txt_fps_touching_value").GetComponent<Text> ().text = fps_touching.ToString ();
         GameObject.Find ("txt_fps_notouching_value").GetComponent<Text> ().text = fps_notouching.ToString ();
-        // Sliders work in fractions of 30 fps, with a float cast to avoid integer division.
+        // Sliders work in fractions of 30 fps, divided by the float 30f to avoid integer division.
         // Example: 15 fps gives 0.5 and 30 fps gives 1.
-        GameObject.Find ("sli_touching_fps_slider").GetComponent<Slider> ().value = (float) fps_touching/30f;
-        GameObject.Find ("sli_notouching_fps_slider").GetComponent<Slider> ().value = (float) fps_notouching/30f;
+        GameObject.Find ("sli_touching_fps_slider").GetComponent<Slider> ().value = fps_touching/30f;
+        GameObject.Find ("sli_notouching_fps_slider").GetComponent<Slider> ().value = fps_notouching/30f;
     }
     /// <summary>
     /// Turns the slider fraction back into whole fps. Example: 0.5 gives 15, and 0.01 rounds to 0,

@@ -283,7 +283,7 @@ public class zDragonCard : MonoBehaviour {
         // For slot 0 this looks up an object named lbl_anim_0. GameObject.Find only returns active
         // objects and returns null when none matches, so a missing or hidden label object throws
         // NullReferenceException here.
-        GameObject.Find("lbl_anim_" + c.ToString()).GetComponent<Text>().text = label_name;  // button label
+        GameObject.Find("lbl_anim_" + c).GetComponent<Text>().text = label_name;  // button label
         c++;
     }
 

@@ -68,7 +68,7 @@ public class zFemaleEvaCard : MonoBehaviour
 			ModelCard.model_name 				= "Female Mannequin";			
 
 			ModelCard.starting_position 		= new Vector3(0, 0.07f, 0);
-			ModelCard.starting_rotation 		= Quaternion.Euler(new Vector3(0, 180-360, 0));
+			ModelCard.starting_rotation 		= Quaternion.Euler(new Vector3(0, -180, 0));
 			
 			ModelCard.default_camera_position	= new Vector3( -3.14f , 1.95f , -6.05f );
 			ModelCard.default_camera_rotation 	= Quaternion.Euler(new Vector3(3.5f, 27.7f, 0.0f));

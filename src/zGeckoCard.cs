@@ -71,8 +71,7 @@ public class zGeckoCard : MonoBehaviour
 		ModelCard.model_prefab_name[1] =		"Models/3dx_geckoleaftailed";
 
 		// Adjust the model_picker's constrictions to display the model options
-		GameObject ggrid = GameObject.Find("grid_model_content_size");
-		ggrid.GetComponent<HorizontalLayoutGroup>().padding = new RectOffset(150, 15, 2, 5);
+		GameObject.Find("grid_model_content_size").GetComponent<HorizontalLayoutGroup>().padding = new RectOffset(150, 15, 2, 5);
 		// Setup model picking buttons here
 		ModelCard.model_select_add(0,"Gecko", 				"Model_Resources/img_choose_gecko", 				250, new Vector2(200.0f, 120.0f));
 		ModelCard.model_select_add(1,"Leaf-Tailed Gecko", 	"Model_Resources/img_choose_leaftailedgecko", 	250, new Vector2(200.0f, 120.0f));

@@ -394,7 +394,7 @@ public class zMaleCard : MonoBehaviour
         ModelCard.animation_name[c]=code_name; //must have cap at the beginning
         // GameObject.Find only returns active objects with that exact name. If lbl_anim_N is
         // missing or inactive, it returns null and the chained GetComponent call throws.
-        GameObject.Find("lbl_anim_"+c).gameObject.GetComponent<UnityEngine.UI.Text>().text=label_name;
+        GameObject.Find("lbl_anim_"+c).GetComponent<UnityEngine.UI.Text>().text=label_name;
         c++;
     }
 

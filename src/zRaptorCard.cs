@@ -225,8 +225,7 @@ public class zRaptorCard : MonoBehaviour
 	/// </summary>
 	public static void load_background_and_platform_options_of_dinosaurs()
 	{
-		int number = 8;
-		ModelCard.set_platform_begin(number);
+		ModelCard.set_platform_begin(8);
 		ModelCard.set_platform("water"); //0
 		ModelCard.set_platform("grass");//1
 		ModelCard.set_platform("dirt");//2
@@ -238,8 +237,7 @@ public class zRaptorCard : MonoBehaviour
 		ModelCard.set_platform_end();
 
 		//backgrounds flat image texture
-		number = 5;
-		ModelCard.set_background_sprite_begin(number);
+		ModelCard.set_background_sprite_begin(5);
 		ModelCard.set_background_image("cloudysky");
 		ModelCard.set_background_image("space");
 		ModelCard.set_background_image("spotlight");
@@ -248,8 +246,7 @@ public class zRaptorCard : MonoBehaviour
 		ModelCard.set_background_sprite_end();
 
 		//backgrounds skybox imags
-		number = 4;
-		ModelCard.set_background_skybox_begin(number);
+		ModelCard.set_background_skybox_begin(4);
 		ModelCard.set_background_skybox("basic_blue");
 		ModelCard.set_background_skybox("basic_grass");
 		ModelCard.set_background_skybox("basic_sand");

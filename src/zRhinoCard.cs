@@ -200,8 +200,7 @@ public class zRhinoCard : MonoBehaviour
 	/// </summary>
 	public static void load_background_and_platform_options_of_africa()
 	{
-		int number = 6;
-		ModelCard.set_platform_begin(number);
+		ModelCard.set_platform_begin(6);
 		ModelCard.set_platform("grass");//0
 		ModelCard.set_platform("dirt");//1
 		ModelCard.set_platform("hardwood");//2
@@ -211,8 +210,7 @@ public class zRhinoCard : MonoBehaviour
 		ModelCard.set_platform_end();
 		
 		//backgrounds flat image texture
-		number = 4;
-		ModelCard.set_background_sprite_begin(number);
+		ModelCard.set_background_sprite_begin(4);
 		ModelCard.set_background_image("cloudysky");
 		ModelCard.set_background_image("space");
 		ModelCard.set_background_image("spotlight");
@@ -220,8 +218,7 @@ public class zRhinoCard : MonoBehaviour
 		ModelCard.set_background_sprite_end();
 		
 		//backgrounds skybox imags
-		number = 3;
-		ModelCard.set_background_skybox_begin(number);
+		ModelCard.set_background_skybox_begin(3);
 		ModelCard.set_background_skybox("basic_blue");
 		ModelCard.set_background_skybox("basic_grass");
 		ModelCard.set_background_skybox("basic_sand");

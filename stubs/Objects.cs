@@ -92,8 +92,6 @@ namespace UnityEngine
 
         public Transform transform { get { return _transform; } }
 
-        public GameObject gameObject { get { return this; } }
-
         public T GetComponent<T>()
         {
             if (typeof(T) == typeof(Transform)) return (T)(object)_transform;
