@@ -107,8 +107,8 @@ GameObject.Find("btn_information_notification").GetComponent<Image>().color=new 
 GameObject.Find("lbl_information_notification").GetComponent<Text>().color=new Color(1, 1, 1, 2*information_notification_time);
 }
 }
-public void PlayerExists(string i) {
-player=GameObject.Find(i).GetComponent<BodyMove>();
+public void PlayerExists(string model_object_name) {
+player=GameObject.Find(model_object_name).GetComponent<BodyMove>();
 cam_control=GameObject.Find("Main Camera").GetComponent<CamControl>();
 cam=GameObject.Find("Main Camera");
 light_control_0=GameObject.Find("Sun_0").GetComponent<LightControl>();
@@ -214,11 +214,10 @@ current_game_state=i;
 drawing_buttons_count=0;
 }
 public float get_distance(float x, float y, float xx, float yy) {
-float output=Mathf.Sqrt((xx-x)*(xx-x)+(yy-y)*(yy-y))/Screen.width*100;
-return output;
+return Mathf.Sqrt((xx-x)*(xx-x)+(yy-y)*(yy-y))/Screen.width*100;
 }
-public void Userhitabutton(bool i) {
-usertappedabutton=i;
+public void Userhitabutton(bool tapped) {
+usertappedabutton=tapped;
 drawing_buttons_count=0;
 if (current_game_state!=STATE_SAVING_SCREENSHOT&&current_game_state!=STATE_OPTIONS_MENU&&current_game_state!=STATE_SHOWCASE_ANIMATIONS&&current_game_state!=STATE_SHOWCASE_SKINS) {
 current_game_state=STATE_NOTHING_SELECTED;

@@ -1,9 +1,9 @@
 /*
  * Fills the static fields of ModelCard with what the app needs to know about its dog models, and
- * sets the animation button labels in the scene. get_main_menu_info (F0) runs the menu setup: app
+ * sets the animation button labels in the scene. get_main_menu_info runs the menu setup: app
  * flags, the eight-entry model list, the credits, and the shared floor and background lists. For a
- * chosen model id, load_model_default_info (F1) sets lights, camera, starting pose and the bone
- * table, and load_animations_skins_backgrounds_and_labels (F2) sets the clip names and button
+ * chosen model id, load_model_default_info sets lights, camera, starting pose and the bone
+ * table, and load_animations_skins_backgrounds_and_labels sets the clip names and button
  * labels. Both switch on the same ids, which are the indexes given to model_select_add. The ids
  * split between two rigs, each with its own bone and clip loader, and one instance is kept across
  * scenes through the static persistant field.
@@ -53,7 +53,7 @@ public class zPuppyCard : MonoBehaviour
 	/// entries are added after credit_start and closed by credit_end, and the floor and background
 	/// lists are loaded inside that span.
 	/// </summary>
-	public void get_main_menu_info() // F0
+	public void get_main_menu_info()
 	{
 		ModelCard.platform_type = 0;
 		ModelCard.contains_in_app_purchases = true;
@@ -67,7 +67,7 @@ public class zPuppyCard : MonoBehaviour
 		ModelCard.app_purchase_background = "Model_Resources/0000000000000000000"; // Path from Assets/Resources to image sprite that is on the display of the iOS app store when purchasing an in-app purchase.
 		// The count, the length of model_prefab_name and the indexes 0 to 7 given to
 		// model_select_add all describe the same eight models. Changing one means changing the
-		// others and the case labels in F1 and F2.
+		// others and the case labels of both model loaders.
 		ModelCard.number_of_models = 8;
 		ModelCard.choose_model_screen_title = "Choose a Puppy!";
 		ModelCard.model_prefab_name = new string[8];
@@ -79,7 +79,7 @@ public class zPuppyCard : MonoBehaviour
 		ModelCard.model_prefab_name[5] = "Models/3dx_triceratops";
 		ModelCard.model_prefab_name[6] = "Models/3dx_triceratops";
 		ModelCard.model_prefab_name[7] = "Models/3dx_triceratops";
-		// The first argument is the model id later passed to F1 and F2. For example, id 3,
+		// The first argument is the model id later passed to both model loaders. For example, id 3,
 		// "Husky", reaches case 3 in both switches, and both pick the cu puppy rig.
 		ModelCard.model_select_add(0, "Corgi", "Model_Resources/0000000000000", 170, new Vector2(120f, 120f));
 		ModelCard.model_select_add(1, "Shih Tzu", "Model_Resources/00000000000000", 170, new Vector2(120f, 120f));
@@ -96,13 +96,14 @@ public class zPuppyCard : MonoBehaviour
 		ModelCard.credit_add("Cu Puppy", "Ts-Time", "https://www.assetstore.unity3d.com/#!/content/17183?aid=AFFILIATE_ID", 90f, 90f, "Model_Resources/icon_512_trex");
 		ModelCard.credit_add("Puppy Set", "JStudio", "https://www.assetstore.unity3d.com/#!/content/67056?aid=AFFILIATE_ID", 90f, 90f, "Model_Resources/icon_512_trex");
 		
-		// The same static loader that F2 calls, run here between credit_start and credit_end.
+		// The same static loader that load_animations_skins_backgrounds_and_labels calls, run here
+		// between credit_start and credit_end.
 		load_background_and_platform_options_of_pets();
 		
 		ModelCard.credit_end();
 	}
 
-	public void load_model_default_info(int model_id) // F1
+	public void load_model_default_info(int model_id)
 	{
 		// Light intensities are set before the switch, so they apply to every id, the default case
 		// included.
@@ -131,7 +132,7 @@ public class zPuppyCard : MonoBehaviour
 			ModelCard.uses_platform_options = true; // If this model has platform options. Eg, Setting to false will make the platform button be hidden.
 			ModelCard.default_platform = 0;
 			ModelCard.default_background = 20;
-			// The bone table must belong to the same rig whose clips F2 loads for this id; here
+			// The bone table must belong to the same rig whose clips are loaded for this id; here
 			// both use cu puppy.
 			set_body_part_names_and_order_of_cu_puppy();
 		}
@@ -270,11 +271,11 @@ public class zPuppyCard : MonoBehaviour
 
 	/// <summary>
 	/// Loads the clip names and button labels for the rig of the chosen id, then reloads the shared
-	/// floor and background lists. Each case must pick the same rig as the matching case in F1,
-	/// because clip names belong to one rig's animations. An id outside 0 to 7 changes no clips but
-	/// still reloads the lists.
+	/// floor and background lists. Each case must pick the same rig as the matching case in
+	/// load_model_default_info, because clip names belong to one rig's animations. An id outside 0
+	/// to 7 changes no clips but still reloads the lists.
 	/// </summary>
-	public void load_animations_skins_backgrounds_and_labels(int model_id) // F2
+	public void load_animations_skins_backgrounds_and_labels(int model_id)
 	{
 		switch(model_id)
 		{
@@ -292,11 +293,12 @@ public class zPuppyCard : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Static, so F0 and F2 can both call it without an instance. Each list is built as begin with
-	/// a count, one call per entry, then end. The platform list passes 5 and names five floors, and
-	/// the sprite list passes 4 and names four images.
+	/// Static, so get_main_menu_info and load_animations_skins_backgrounds_and_labels can both call
+	/// it without an instance. Each list is built as begin with a count, one call per entry, then
+	/// end. The platform list passes 5 and names five floors, and the sprite list passes 4 and names
+	/// four images.
 	/// </summary>
-	public static void load_background_and_platform_options_of_pets() // F01
+	public static void load_background_and_platform_options_of_pets()
 	{
 		ModelCard.set_platform_begin(5);
 		ModelCard.set_platform("grass");
@@ -323,7 +325,7 @@ public class zPuppyCard : MonoBehaviour
 	/// 0, every label call uses it and then advances it, and its final value is the number of clips
 	/// filled.
 	/// </summary>
-	private int c; // Used in F2.
+	private int c;
 	private void load_button_names_and_animations_of_puppy_set()
 	{
 		// The array size, number_of_clips and the count of set_ani_name_label calls below are all

@@ -175,7 +175,7 @@ public class zSpinosaurusCard : MonoBehaviour {
 			//skin 1
 
 			ModelCard.uses_skin_option_1 = true;
-			// Used together with the materials table that load_skin_options_of_triceratops fills;
+			// Used together with the materials table that load_skin_options_of_spinosaurus fills;
 			// that table has 13 entries for this single body part.
 			ModelCard.default_skin_option_1 = 1;
 			// Sized to 1 to match the single row of skin_option_1_materials, and the name given is
@@ -208,7 +208,7 @@ public class zSpinosaurusCard : MonoBehaviour {
 
 
 			//sets the graphical focus points on the model.
-			set_body_part_names_and_order_of_triceratops();
+			set_body_part_names_and_order_of_spinosaurus();
 
 		//end of I0 choice
 		} else {
@@ -228,13 +228,13 @@ public class zSpinosaurusCard : MonoBehaviour {
 			//////////////////////////////////////////////////////////STEP 5 - Animation Data
 
 			//load up the name and buttons of the animations
-			load_button_names_and_animations_of_triceratops();
+			load_button_names_and_animations_of_spinosaurus();
 
 
 			////////////////////////////////////////////////////////STEP 8 - SKIN/BODY SETTINGS overrides
 
 			//here is where you change the names of the skins, see the skin function for how to describe the texture maps
-			load_skin_options_of_triceratops ();
+			load_skin_options_of_spinosaurus ();
 			// Rebuilds the same platform and background lists that get_main_menu_info already
 			// loaded, using the same fixed counts.
 			load_background_and_platform_options_of_dinosaurs ();
@@ -250,7 +250,7 @@ public class zSpinosaurusCard : MonoBehaviour {
 	/// The first index of the materials table is the body part (only row 0, "SpinosaurusLOD1") and
 	/// the second is the skin choice. A 14th skin means widening the 13 and adding a path.
 	/// </summary>
-	public static void load_skin_options_of_triceratops(){
+	public static void load_skin_options_of_spinosaurus(){
 		//size, skin option
 		ModelCard.skin_option_1_materials = new string[1,13];
 		ModelCard.skin_option_1_materials [0, 0] = "Materials_Models/"+"mat_spino_mannequin";
@@ -313,7 +313,7 @@ public class zSpinosaurusCard : MonoBehaviour {
 	/// The array size, number_of_clips and the set_ani_name_label calls all count 21. A 22nd call
 	/// without raising both numbers throws IndexOutOfRangeException at animation_name[21].
 	/// </summary>
-	void load_button_names_and_animations_of_triceratops(){
+	void load_button_names_and_animations_of_spinosaurus(){
 
 		//create our list
 		ModelCard.animation_name = new string[21];
@@ -382,7 +382,7 @@ public class zSpinosaurusCard : MonoBehaviour {
 
 
 	//this function sets both the bone name to follow, the name in the menu, and the axis
-	void set_body_part_names_and_order_of_triceratops(){
+	void set_body_part_names_and_order_of_spinosaurus(){
 
 		/////////////////////////////////BONES
 

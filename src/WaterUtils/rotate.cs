@@ -21,8 +21,8 @@ namespace WaterUtils
 		// Update is called once per frame
 		void Update ()
 		{
-			Vector3 randRot = rotVec * Time.deltaTime;
-			transform.Rotate( randRot.x, randRot.y, randRot.z );
+			Vector3 frameRot = rotVec * Time.deltaTime;
+			transform.Rotate( frameRot.x, frameRot.y, frameRot.z );
 		}
 	}
 }
